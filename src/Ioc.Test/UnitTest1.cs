@@ -31,6 +31,19 @@ namespace Ioc.Test
 
 
         }
+
+        [TestMethod]
+        public void TestSameNameUnderTwoTypes()
+        {
+            IContainer container = IocContainer.Instance;
+            IUser user = new User("drei");
+            User other = new User("drei");
+            container.RegisterInstance(typeof(IUser), user, user.Name);
+            container.RegisterInstance(typeof(User), other, other.Name);
+
+            Assert.AreEqual(user, container.Resolve(typeof(IUser), "drei"));
+            Assert.AreEqual(other, container.Resolve(typeof(User), "drei"));
+        }
     }
 
     public class User : IUser
